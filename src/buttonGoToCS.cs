@@ -1,0 +1,79 @@
+using UnityEngine;
+using System.Collections;
+//buttonGoTo///
+public class buttonGoToCS : MonoBehaviour 
+{
+	public string whereTo = "game";
+	public string initText = "QUIT";
+	string loadText = "LOADING";
+	public Material[] materials;
+	public TextMesh teksti;
+	AudioSource myAudio;
+	public Renderer rendi;
+
+	void Awake()
+	{
+		rendi = GetComponent<Renderer>();
+
+
+        // initText and loadText begin as localization keys and are replaced by their translated
+        // text.
+        string konvertoitu = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][initText]; 
+        initText = konvertoitu;
+
+        string konvertoitu2 = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][loadText];
+        loadText = konvertoitu2;
+	
+		if(GetComponent<AudioSource>() != null)
+		{
+			myAudio = GetComponent<AudioSource>();
+		}
+
+        if (teksti)
+
+        {
+
+            teksti.text = initText;
+        }	
+	}
+	
+	IEnumerator Click()
+	{
+        // A materials array that is not empty needs at least two entries.
+        if (materials.Length > 0)
+        {
+            rendi.material = materials[1];
+        }
+		
+		// WaitForSeconds uses scaled time, so the waits below would never finish while the game is
+		// paused at time scale 0.
+		Time.timeScale = 1.0f;
+        if (myAudio != null)
+        {
+            myAudio.Play();
+        }
+
+        yield return new WaitForSeconds(0.1f);
+        if (materials.Length > 0)
+        {
+            rendi.material = materials[0];
+        }
+
+        if (teksti)
+        {
+            teksti.text = loadText;
+        }		
+
+
+
+		yield return new WaitForSeconds(0.01f);
+		
+		if(whereTo == "title")
+		{	
+			Mainos.PiilotaBanneri();
+
+		}
+		
+		MySceneLoader.LoadLevel(whereTo);
+	}
+}
