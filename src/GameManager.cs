@@ -92,7 +92,7 @@ public class GameManager : MonoBehaviour {
 		shareButtons = false;
         restart = false;
         PrepareAd();
-        Mainos.PiilotaBanneri();
+        AdManager.Instance.PiilotaBanneri();
 
         currentCheckpoint = 0;
         lapCount = 0;
@@ -119,10 +119,10 @@ public class GameManager : MonoBehaviour {
 
     public void GameOver()
     {		
-		Mainos.NaytaBanneri();
+		AdManager.Instance.NaytaBanneri();
 		gameOver = true;
 		CrashCounter();	
-		Mainos.NollaaRajoitin();
+		AdManager.Instance.NollaaRajoitin();
     }
 	    
     public void Restart()
@@ -143,7 +143,7 @@ public class GameManager : MonoBehaviour {
 
     public void AdTime()
     {
-		Mainos.NaytaInterstitiaali();
+		AdManager.Instance.NaytaInterstitiaali();
 		adTime = false;
     }
 	

@@ -70,7 +70,7 @@ public class buttonGoToCS : MonoBehaviour
 		
 		if(whereTo == "title")
 		{	
-			Mainos.PiilotaBanneri();
+			AdManager.Instance.PiilotaBanneri();
 
 		}
 		

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GooglePlayGames;
 
 namespace Seldetec {
 public class AchievementHaistelija : MonoBehaviour

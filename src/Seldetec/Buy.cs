@@ -1,4 +1,5 @@
 using UnityEngine;
+using GooglePlayGames;
 
 namespace Seldetec
 {
@@ -6,7 +7,7 @@ namespace Seldetec
 	{
 
 		/// <summary>
-		/// The name is passed through as given. It is not mapped through Strings.GetAchievementID.
+		/// The name is passed through as given. UnlockAchievementByName maps it through Strings.GetAchievementID.
 		/// </summary>
 		public static void Product(string ProductName){
 			

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GooglePlayGames;
 
 namespace Seldetec {
 public class CSharpAPIHelper : MonoBehaviour 
@@ -13,7 +14,7 @@ public class CSharpAPIHelper : MonoBehaviour
     public void ConnectToPlayService()
     {
         #if UNITY_ANDROID
-        GooglePlayManager.Instance.SigningIn();
+        GooglePlayManager.Instance.Initialize();
         #endif
     }
 
@@ -21,7 +22,7 @@ public class CSharpAPIHelper : MonoBehaviour
     public void DisConnectFromPlayService()
     {
         #if UNITY_ANDROID
-        GooglePlayManager.Instance.SigningOut();
+        GooglePlayManager.Instance.SignOut();
         #endif
     }
 

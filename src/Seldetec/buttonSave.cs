@@ -1,4 +1,5 @@
 using UnityEngine;
+using GooglePlayGames;
 namespace Seldetec{
 /// <summary>
 /// Menu button that restores normal time, plays its click sound and asks GooglePlayManager to save.

@@ -20,7 +20,7 @@ namespace Seldetec
 
 		void Start ()
 		{
-			GooglePlayManager.Instance.SigningIn ();
+			GooglePlayManager.Instance.Initialize ();
 		}
 	}
 }

@@ -7,8 +7,8 @@ namespace GooglePlayGames {
 /// Plain class rather than a MonoBehaviour. It is created on the first Instance access and lives
 /// for the rest of the process.
 /// </summary>
-public class GPSingleton {
-	private static GPSingleton instance = null;
+public class GooglePlayManager {
+	private static GooglePlayManager instance = null;
 	public ILeaderboard leaderboardi = UnityEngine.Social.CreateLeaderboard();
 	public IAchievement achievementti = UnityEngine.Social.CreateAchievement();
 	public static string scoret;
@@ -25,11 +25,11 @@ public class GPSingleton {
 	private static System.Action<bool> ow;
 	private IAchievement[] loadedAchievements = null;
 
-	public static GPSingleton Instance {
+	public static GooglePlayManager Instance {
 		get {
 			if (instance == null)
             {
-				instance = new GPSingleton();
+				instance = new GooglePlayManager();
 				// Initialize runs only once, on that first access.
 				instance.Initialize();
 			}
@@ -264,6 +264,24 @@ public class GPSingleton {
 		}
 	}
 	
+	public void SubmitScoreById(string leaderboardId, long score)
+	{
+		Social.ReportScore(score, leaderboardId, success =>
+		{
+		});
+	}
+
+	// Unlocks the achievement that Strings.GetAchievementID gives for the name.
+	public void UnlockAchievementByName(string name)
+	{
+		ReportAchievementProgress(Seldetec.Strings.GetAchievementID(name), 100f);
+	}
+
+	public void Save()
+	{
+		PlayerPrefs.Save();
+	}
+
 	// Local call to check achievement status at runtime
 	public bool CheckAchievement(string achievementID ) {
 		// Returns false until the LoadAchievements callback has filled the cache. It also returns
