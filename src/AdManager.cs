@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using GoogleMobileAds.Api;
+using UnityEngine.Advertisements;
 
 /// <summary>
 /// Persistent hub for ads and in-game money. Money is kept in PlayerPrefs under "totalMoney", and a
@@ -66,7 +67,8 @@ public class AdManager : MonoBehaviour
 
         LuoRewardBasedVideo();
 
-        // This does nothing unless a banner already exists.
+        // The banner is created hidden (premium players get none) and shown by NaytaBanneri.
+        LuoBanneri();
         PiilotaBanneri();
 
 		infotext = GameObject.Find ("gain_money_complete_ad");
@@ -76,10 +78,34 @@ public class AdManager : MonoBehaviour
 
     public void ShowRewardedAd()
     {
+        if (Advertisement.IsReady("rewardedVideo"))
+        {
+            Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = HandleShowResult });
+        }
     }
 
     public void ShowUnityAd()
     {
+        if (Advertisement.IsReady())
+        {
+            Advertisement.Show();
+        }
+    }
+
+    private void HandleShowResult(ShowResult result)
+    {
+        switch (result)
+        {
+            case ShowResult.Finished:
+                Palkitse();
+                break;
+            case ShowResult.Skipped:
+                Skipattu();
+                break;
+            case ShowResult.Failed:
+                Virhe();
+                break;
+        }
     }
 
     public void Palkitse()
@@ -136,7 +162,7 @@ public class AdManager : MonoBehaviour
         bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
         bannerView.OnAdLoaded += HandleAdLoaded;
         bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
-        bannerView.OnAdLoaded += HandleAdOpened;
+        bannerView.OnAdOpening += HandleAdOpened;
         bannerView.OnAdClosed += HandleAdClosed;
         bannerView.OnAdLeavingApplication += HandleAdLeftApplication;
 
@@ -162,7 +188,7 @@ public class AdManager : MonoBehaviour
 			return;
 		}
 
-        // Requires LuoBanneri to have created the banner first.
+        // Start has created the banner with LuoBanneri.
         bannerView.Show();
     }
 
