@@ -411,8 +411,8 @@ public void Fetch()
 								myRank = "#"+leaderboardi.localUserScore.rank;
 								}
 						float store = 0f + leaderboardi.localUserScore.value;
-						// The stored value is divided by 100, e.g. 8345 becomes 83.45.
-						PlayerPrefs.SetFloat(levelgcid, store/100);
+						// Scores are posted in thousandths, so 83457 becomes 83.457.
+						PlayerPrefs.SetFloat(levelgcid, store/1000);
 						PlayerPrefs.SetString(rank, myRank);
 						// Saved at once instead of waiting for the application to quit.
 						PlayerPrefs.Save();							  
@@ -423,6 +423,7 @@ public void Fetch()
 	private void ProcessAuthentication(bool success) {
 		if (success) {
 			PlayerPrefs.SetInt("Registered", 1);
+			LoadAchievements();
 		} else {
 			PlayerPrefs.SetInt("Registered", 0);
 		}
