@@ -158,7 +158,7 @@ public class GameManager : MonoBehaviour {
 		
 		time += points;
 		
-		PlayerPrefs.SetInt("ZombieKillCount", PlayerPrefs.GetInt("ZombieKillCount")+zombiescore);
+		PlayerPrefs.SetInt("ZombieKillCount", PlayerPrefs.GetInt("ZombieKillCount")+points);
 	}
 
 	public void CivilianScore(int points)

@@ -32,9 +32,10 @@ public abstract class Kohtaus
 
 	/// <summary>
 	/// A GameObject named after its script, with a label, a renderer, a sound and two materials
-	/// where the script has fields for them; woken and started.
+	/// where the script has fields for them; the rest of its fields set as the scene gives them, then
+	/// woken and started.
 	/// </summary>
-	protected static T Lisaa<T>() where T : MonoBehaviour, new()
+	protected static T Lisaa<T>(Action<T> kentat = null) where T : MonoBehaviour, new()
 	{
 		GameObject go = new GameObject(typeof(T).Name);
 		T skripti = go.AddComponent<T>();
@@ -42,6 +43,7 @@ public abstract class Kohtaus
 		go.AddComponent<AudioSource>();
 		typeof(T).GetField("teksti")?.SetValue(skripti, go.AddComponent<TextMesh>());
 		typeof(T).GetField("materials")?.SetValue(skripti, new[] { new Material(), new Material() });
+		kentat?.Invoke(skripti);
 		go.SendMessage("Awake", SendMessageOptions.DontRequireReceiver);
 		go.SendMessage("Start", SendMessageOptions.DontRequireReceiver);
 		return skripti;
