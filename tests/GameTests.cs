@@ -81,8 +81,8 @@ public class GameTests : Kohtaus
 	}
 
 	[Theory]
-	[InlineData(0, 0, 0, true)]
-	[InlineData(1, 0, 1, true)]
+	[InlineData(0.5f, 0.5f, 0, true)]
+	[InlineData(1, 0, 0, true)]
 	[InlineData(2, 2, 0, false)]
 	[InlineData(0.25f, 0.25f, 5, true)]
 	public void PointIsInsideTriangle(float x, float y, float z, bool sisalla)
