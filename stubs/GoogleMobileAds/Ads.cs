@@ -18,7 +18,7 @@ namespace GoogleMobileAds.Api
 		public static readonly AdSize SmartBanner = new AdSize();
 	}
 
-	public enum AdPosition { Top, Bottom }
+	public enum AdPosition { Top }
 
 	public class AdFailedToLoadEventArgs : EventArgs
 	{

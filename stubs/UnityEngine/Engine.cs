@@ -114,10 +114,10 @@ namespace UnityEngine
 		public static bool GetButtonDown(string buttonName) { return false; }
 	}
 
+	/// <summary>Coroutines run to their end at once, so nothing waits.</summary>
 	public class WaitForSeconds
 	{
-		public readonly float seconds;
-		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+		public WaitForSeconds(float seconds) { }
 	}
 
 	public struct Color
