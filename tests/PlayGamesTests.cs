@@ -44,8 +44,8 @@ public class PlayGamesTests : Kohtaus
 		peli.ReportScore("mall_time");
 		Assert.Equal("GPGS_ID_AQ:\nauth ok\n" + Environment.UserName + " - 83457\n", peli.LoadScores2("GPGS_ID_AQ"));
 
-		// Fetch reads each board under its "<level>_time" name.
-		Social.ReportScore(83457, "mall_time", ok => { });
+		// Fetch reads back the board that the level's time is submitted to.
+		Lisaa<GpReportScoreHelper2>().SubmitScoreByLevelName("mall");
 		PlayerPrefs.SetInt("lb_helper", 0);
 		peli.Fetch();
 		Assert.Equal("#N/A", PlayerPrefs.GetString("global_rank"));

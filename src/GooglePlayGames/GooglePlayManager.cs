@@ -389,8 +389,9 @@ public void Fetch()
 			levelname = "airport";
 		}
 					
-				// All keys derive from levelname, e.g. "desert" gives leaderboard "desert_time",
-				// pref "desert_gc_time" and pref "desert_rank".
+				// All keys derive from levelname, e.g. "desert" gives board name "desert_time"
+				// (loaded as the board Strings.ConvertToID gives for it), pref "desert_gc_time" and
+				// pref "desert_rank".
 				levellbid = levelname+"_time";
 				levelgcid = levelname+"_gc_time";
 				rank = levelname+"_rank";
@@ -399,7 +400,7 @@ public void Fetch()
 				PlayerPrefs.SetString(rank, "...");
 					if (IsUserAuthenticated())
         {
-					leaderboardi.id = levellbid;
+					leaderboardi.id = Seldetec.Strings.ConvertToID(levellbid);
 					string myRank = string.Empty;
 					leaderboardi.LoadScores(result =>
 						{
