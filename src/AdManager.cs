@@ -197,6 +197,7 @@ public class AdManager : MonoBehaviour
 		debugMsg = "tuhoa banneri";
         // Requires an existing banner, because there is no null check here.
         bannerView.Destroy();
+        bannerView = null;
     }
 
 
@@ -386,6 +387,11 @@ public class AdManager : MonoBehaviour
 
 
         string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
 
         // Create an interstitial.
         interstitial = new InterstitialAd(adUnitId);

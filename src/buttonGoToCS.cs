@@ -39,8 +39,7 @@ public class buttonGoToCS : MonoBehaviour
 	
 	IEnumerator Click()
 	{
-        // A materials array that is not empty needs at least two entries.
-        if (materials.Length > 0)
+        if (materials.Length > 1)
         {
             rendi.material = materials[1];
         }

@@ -53,7 +53,7 @@ public class buttonMusicVolumeCS : MonoBehaviour
 	
 	void Click()
 	{
-        if (materials.Length > 0)
+        if (materials.Length > 1)
         {
             rendi.material = materials[1];
         }

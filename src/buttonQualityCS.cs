@@ -33,7 +33,7 @@ public class buttonQualityCS : MonoBehaviour
 	
 	void Click()
     {
-        if (materials.Length > 0)
+        if (materials.Length > 1)
         {
             GetComponent<Renderer>().material = materials[1];
         }

@@ -54,7 +54,7 @@ public class buttonSFXVolumeCS : MonoBehaviour
 	
 	void Click()
 	{
-        if (materials.Length > 0)
+        if (materials.Length > 1)
         {
             rendi.material = materials[1];
         }

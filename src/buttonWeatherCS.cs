@@ -27,7 +27,7 @@ public class buttonWeatherCS : MonoBehaviour {
     }
 
     void Click(){
-        if(materials.Length>0){
+        if(materials.Length>1){
             GetComponent<Renderer>().material = materials[1];
         }  
         Time.timeScale = 1;

@@ -29,6 +29,11 @@ public class AdTests : Kohtaus
 		Assert.True(mainokset.getInterstitialStatus());
 		Assert.True(mainokset.getRewardBasedVideoStatus());
 		Assert.Equal(banneri, Tuloste(mainokset.NaytaBanneri).Contains("shown"));
+		if (banneri)
+		{
+			mainokset.TuhoaBanneri();
+			Assert.Contains("HandleAdLoaded", Tuloste(mainokset.LuoBanneri));
+		}
 		mainokset.NaytaInterstitiaali();
 		Assert.Equal(palkkio, PlayerPrefs.GetInt("totalMoney"));
 	}

@@ -61,8 +61,8 @@ public class MenuTests : Kohtaus
 		GameObject audio = new GameObject("Audio");
 		audio.tag = "Audio";
 		Soitin soitin = audio.AddComponent<Soitin>();
-		buttonMusicVolumeCS musiikki = Lisaa<buttonMusicVolumeCS>();
-		buttonSFXVolumeCS tehosteet = Lisaa<buttonSFXVolumeCS>();
+		buttonMusicVolumeCS musiikki = Lisaa<buttonMusicVolumeCS>(b => b.materials = new[] { new Material() });
+		buttonSFXVolumeCS tehosteet = Lisaa<buttonSFXVolumeCS>(b => b.materials = new[] { new Material() });
 		Assert.Equal("MUSIC: OFF", musiikki.teksti.text);
 		Assert.Equal("SFX: OFF", tehosteet.teksti.text);
 		foreach (string odotettu in new[] { "20%", "40%", "60%", "80%", "100%", "OFF" })
@@ -84,8 +84,8 @@ public class MenuTests : Kohtaus
 		PlayerPrefs.SetInt("Language", 0);
 		PlayerPrefs.SetInt("WeatherChanges", 0);
 		QualitySettings.SetQualityLevel(0, true);
-		buttonQualityCS varjot = Lisaa<buttonQualityCS>();
-		buttonWeatherCS saa = Lisaa<buttonWeatherCS>();
+		buttonQualityCS varjot = Lisaa<buttonQualityCS>(b => b.materials = new[] { new Material() });
+		buttonWeatherCS saa = Lisaa<buttonWeatherCS>(b => b.materials = new[] { new Material() });
 		Assert.Equal("SHADOWS: OFF", varjot.teksti.text);
 		Assert.Equal("WEATHER: OFF", saa.teksti.text);
 
@@ -108,7 +108,7 @@ public class MenuTests : Kohtaus
 		PlayerPrefs.SetInt("Language", 5);
 		PlayerPrefs.SetInt("SeldetecPremium", 0);
 		Lisaa<AdManager>();
-		buttonGoToCS nappi = Lisaa<buttonGoToCS>(b => b.whereTo = "title");
+		buttonGoToCS nappi = Lisaa<buttonGoToCS>(b => { b.whereTo = "title"; b.materials = new[] { new Material() }; });
 		Assert.Equal("LOPETA", nappi.teksti.text);
 		Assert.Contains("hidden", Tuloste(() => nappi.gameObject.SendMessage("Click")));
 		Assert.Equal("LADATAAN", nappi.teksti.text);

@@ -155,7 +155,7 @@ public class PlayGamesTests : Kohtaus
 		{
 			Time.timeScale = 0f;
 			PlayerPrefs.SetInt("totalMoney", 4321);
-			Lisaa<buttonSave>().gameObject.SendMessage("Click");
+			Lisaa<buttonSave>(b => b.materials = new[] { new Material() }).gameObject.SendMessage("Click");
 			Assert.Equal(1f, Time.timeScale);
 			Assert.Contains("totalMoney\ti\t4321", File.ReadAllLines(tiedosto));
 		}

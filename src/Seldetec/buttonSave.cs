@@ -21,7 +21,7 @@ public class buttonSave : MonoBehaviour
 	
 	void Click()
     {
-        if (materials.Length > 0)
+        if (materials.Length > 1)
         {
             GetComponent<Renderer>().material = materials[1];
         }
