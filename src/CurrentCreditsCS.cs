@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class CurrentCreditsCS : MonoBehaviour {
     
@@ -11,7 +10,7 @@ public class CurrentCreditsCS : MonoBehaviour {
 
     void Start () {
         // The prefix field is also the localization key, so it must exist in every language entry.
-        kaannos = "" + ((List<Dictionary<string, object>>)LocalizationManager.Instance.data)[PlayerPrefs.GetInt("Language")][prefix];
+        kaannos = "" + LocalizationManager.Instance.data[PlayerPrefs.GetInt("Language")][prefix];
         // Credits are capped only here, once per Start. A larger value stored later is shown
         // uncapped until the next Start.
         if (PlayerPrefs.GetInt("totalMoney")>maxMoney){PlayerPrefs.SetInt("totalMoney",maxMoney);}   //max capping money

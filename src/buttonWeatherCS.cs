@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Weather toggle button. The on/off choice is stored in PlayerPrefs "WeatherChanges" as 1 or 0,
@@ -16,7 +15,7 @@ public class buttonWeatherCS : MonoBehaviour {
     /// </summary>
     void Start(){
         //konverttaa language-keyn takaisin tekstiksi ja hakee senkerran lokalisoidun kääntämisen siitä, esim "ENGLISH" tai "SUOMI"
-        konvertoitu=""+((List<Dictionary<string, object>>)LocalizationManager.Instance.data)[PlayerPrefs.GetInt("Language")]["WEATHER"];
+        konvertoitu=""+LocalizationManager.Instance.data[PlayerPrefs.GetInt("Language")]["WEATHER"];
         i=PlayerPrefs.GetInt("WeatherChanges");
         // Any positive stored value shows ON. Zero or a negative value shows OFF.
         if(i>0){

@@ -411,7 +411,7 @@ public void Fetch()
 								}else{
 								myRank = "#"+leaderboardi.localUserScore.rank;
 								}
-						float store = 0f + leaderboardi.localUserScore.value;
+						float store = leaderboardi.localUserScore.value;
 						// Scores are posted in thousandths, so 83457 becomes 83.457.
 						PlayerPrefs.SetFloat(levelgcid, store/1000);
 						PlayerPrefs.SetString(rank, myRank);
