@@ -18,11 +18,9 @@ public class buttonGoToCS : MonoBehaviour
 
         // initText and loadText begin as localization keys and are replaced by their translated
         // text.
-        string konvertoitu = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][initText]; 
-        initText = konvertoitu;
+        initText = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][initText];
 
-        string konvertoitu2 = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][loadText];
-        loadText = konvertoitu2;
+        loadText = string.Empty + LocalizationManager.Instance.data[(PlayerPrefs.GetInt("Language"))][loadText];
 	
 		if(GetComponent<AudioSource>() != null)
 		{
