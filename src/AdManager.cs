@@ -443,24 +443,24 @@ public class AdManager : MonoBehaviour
     /// </summary>
     public bool getInterstitialStatus()
     {
-		bool empty = false;
+		bool loaded = false;
 		if(interstitial != null && interstitial.IsLoaded())
 		{
-			empty = true;
+			loaded = true;
 		}
 
-		return empty;
+		return loaded;
     }
 	
     public bool getRewardBasedVideoStatus()
     {
-		bool empty = false;
+		bool loaded = false;
 		if(rewardBasedVideo != null && rewardBasedVideo.IsLoaded())
 		{
-			empty = true;
+			loaded = true;
 		}
 
-		return empty;
+		return loaded;
     }
 
     private void ShowRewardBasedVideo()

@@ -145,12 +145,12 @@ namespace Seldetec
 			string leaderBoardNameString = LEVEL_NAME + "_time";
 			// A missing key reads as 0, so 0 is submitted. The stored float is scaled by 1000 and
 			// rounded, so 83.4567 becomes 83457.
-			long score2 = (long)Mathf.Round (PlayerPrefs.GetFloat (leaderBoardNameString) * 1000f);
+			long score = (long)Mathf.Round (PlayerPrefs.GetFloat (leaderBoardNameString) * 1000f);
 
 			// leaderBoardNAME is used only in this log line. The submit call uses leaderBoardID.
-			Debug.Log ("submitting score " + score2 + " to: " + leaderBoardNAME);
+			Debug.Log ("submitting score " + score + " to: " + leaderBoardNAME);
 
-			GooglePlayManager.Instance.SubmitScoreById (leaderBoardID, score2);
+			GooglePlayManager.Instance.SubmitScoreById (leaderBoardID, score);
 		
 		}
 	}
